@@ -1,4 +1,5 @@
 using System;
+using System.IO.Compression;
 using System.Security.Principal;
 using System.Windows.Forms;
 
@@ -33,7 +34,12 @@ namespace vlc {
                 }
 
                 if(System.IO.File.Exists(filename)){
-                    System.IO.File.Replace(filename, targetpath, filenamebackup,true);
+                    string extracted = Program.hp.ApplicationBase() + "quavivo.new";
+                    using(ZipArchive zip = ZipFile.OpenRead(filename)) {
+                        zip.GetEntry("quavivo.exe").ExtractToFile(extracted, true);
+                    }
+                    System.IO.File.Replace(extracted, targetpath, filenamebackup,true);
+                    System.IO.File.Delete(filename);
                     log.ErrorFormat("Updating OK");
                     Program.hp.InfoOKBox("New version installed, please restart the application!");
                 }

@@ -169,7 +169,7 @@ namespace vlc {
         }
 
         private void btnUpgrade_Click(object sender, EventArgs e) {
-            string url = Program.configurator.StartURL + string.Format("index.php/mship-info", Program.hp.UserSigno());
+            string url = Program.configurator.StartURL + string.Format("index.php/mship-info/{0}", Program.hp.UserSigno());
             System.Diagnostics.Process.Start(url);
         }
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Net.Sockets;
 using System.Threading;
@@ -117,13 +118,18 @@ namespace vlc.Tests {
         }
 
         [Fact]
-        public void UpdateReplacesTheExeKeepingTheBackup() {
+        public void UpdateInstallsTheExeFromTheArchiveKeepingTheBackup() {
             byte[] build = File.ReadAllBytes(exe);
-            Serve("quavivoprogram.zip", "new build");
+            using(ZipArchive zip = ZipFile.Open(Path.Combine(served, "download", "quavivoprogram.zip"), ZipArchiveMode.Create)) {
+                using(StreamWriter writer = new StreamWriter(zip.CreateEntry("quavivo.exe").Open())) {
+                    writer.Write("new build");
+                }
+            }
             try {
                 Assert.Equal(new[] { "Updating to new version!", "Information" }, Start(Update));
                 Assert.Equal("new build", File.ReadAllText(exe));
                 Assert.Equal(build, File.ReadAllBytes(backup));
+                Assert.False(File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "quavivoprogram.zip")));
                 Assert.Contains("Updating OK", Log());
             }
             finally {
