@@ -22,7 +22,7 @@ namespace vlc {
 
         private void btnOK_Click(object sender, EventArgs e) {
             Program.hp.CheckUtils();
-            string targetus = Program.configurator.StartURL + "download/quavivoprogram.zip";
+            string targeturl = Program.configurator.StartURL + "download/quavivoprogram.zip";
             string targetpath = Program.hp.ApplicationBase() + "quavivo.exe";
             string filename = Program.hp.ApplicationBase() + "quavivoprogram.zip";
             string filenamebackup = Program.hp.ApplicationBase() + "quavivo.backup";
@@ -30,7 +30,7 @@ namespace vlc {
             try {
                 if(!System.IO.File.Exists(filename))
                 {
-                    Program.hp.GetBinaryPage(targetus, filename);
+                    Program.hp.GetBinaryPage(targeturl, filename);
                 }
 
                 if(System.IO.File.Exists(filename)){
